@@ -309,14 +309,18 @@ void Start()
         StartCoroutine("levelcompletdialog", 0.4f);
     }
     /// <summary>
-    /// Shows the level-complete dialog and ads. Audio is left paused because nothing after this
-    /// point unpauses it.
+    /// Shows the level-complete dialog, clears the controller's state flags as the other level ends
+    /// do, then shows ads. Audio is left paused because nothing after this point unpauses it.
     /// </summary>
     IEnumerator levelcompletdialog(float duration)
     {
         yield return new WaitForSeconds(duration);
         GameObject.Find("gamecontroller").GetComponent<gamecntroler>().levlecompletedialog.SetActive(true);
         GameObject.Find("gamecontroller").GetComponent<gamecntroler>().levelscompletlist = true;
+        GameObject.Find("gamecontroller").GetComponent<gamecntroler>().gameoverchk = false;
+        GameObject.Find("gamecontroller").GetComponent<gamecntroler>().levelcompltchk = false;
+        GameObject.Find("gamecontroller").GetComponent<gamecntroler>().timeoverchk = false;
+        GameObject.Find("gamecontroller").GetComponent<gamecntroler>().pausechk = false;
         AudioListener.pause = true;
         AdsManager.Instance.showUnityApplovinAdmob();
         AdsManager.Instance.showBanner();
