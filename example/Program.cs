@@ -219,7 +219,7 @@ public static class Program
 			return obj ? obj.name : "none";
 		case IConvertible number:
 			return number.ToString (CultureInfo.InvariantCulture);
-		case IEnumerable list when !(value is string):
+		case IEnumerable list:
 			return "[" + string.Join (", ", list.Cast<object> ().Select (Describe)) + "]";
 		default:
 			return value == null ? "none" : value.ToString ();
