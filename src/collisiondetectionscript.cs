@@ -4,14 +4,16 @@ using System.Collections;
 public class collisiondetectionscript : MonoBehaviour {
 
 	private bool gamveoverchkis;
+	private bool gameoverstarted;
 
 	void OnCollisionEnter(Collision c)
 	{
 
-		// Traffic cars end the round only while gameoverchk is true. It is cleared below so later
-		// traffic hits don't restart game over, though the other tags still do.
+		// Traffic cars end the round only while gameoverchk is true. gameoverstarted keeps later
+		// contacts from restarting game over.
 		gamveoverchkis = GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().gameoverchk;
-		if (c.gameObject.tag == "gameover" || c.gameObject.tag == "Player" || c.gameObject.tag == "gameendbarier" || (c.gameObject.tag == "TrafficCar" && gamveoverchkis  )) {
+		if (!gameoverstarted && (c.gameObject.tag == "gameover" || c.gameObject.tag == "Player" || c.gameObject.tag == "gameendbarier" || (c.gameObject.tag == "TrafficCar" && gamveoverchkis  ))) {
+			gameoverstarted = true;
 
 			GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().ScaleChangetoZero ();
 

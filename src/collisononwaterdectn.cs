@@ -3,16 +3,19 @@ using System.Collections;
 
 public class collisononwaterdectn : MonoBehaviour {
 
+	private bool gameoverstarted;
+
 	void OnCollisionEnter(Collision c)
 	{
-		if (c.gameObject.tag == "watercolsionis" || c.gameObject.tag == "Player") {
+		if (!gameoverstarted && (c.gameObject.tag == "watercolsionis" || c.gameObject.tag == "Player")) {
+			gameoverstarted = true;
 
 			GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().ScaleChangetoZero ();
 
 			AudioListener.pause=true;
 			GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().Main_player.GetComponent<Rigidbody>().isKinematic=true;
 
-			// Nothing guards this, so every matching contact starts another delayed game over.
+			// gameoverstarted lets only the first matching contact start the delayed game over.
 			StartCoroutine("gameovedely", 0.25f);
 		}
 	}
