@@ -3,7 +3,7 @@ using System.Collections;
 
 public class collisiondetectionscript : MonoBehaviour {
 
-	private bool gamveoverchkis;
+	private bool gameoverchkis;
 	private bool gameoverstarted;
 
 	void OnCollisionEnter(Collision c)
@@ -11,8 +11,8 @@ public class collisiondetectionscript : MonoBehaviour {
 
 		// Traffic cars end the round only while gameoverchk is true. gameoverstarted keeps later
 		// contacts from restarting game over.
-		gamveoverchkis = GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().gameoverchk;
-		if (!gameoverstarted && (c.gameObject.tag == "gameover" || c.gameObject.tag == "Player" || c.gameObject.tag == "gameendbarier" || (c.gameObject.tag == "TrafficCar" && gamveoverchkis  ))) {
+		gameoverchkis = GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().gameoverchk;
+		if (!gameoverstarted && (c.gameObject.tag == "gameover" || c.gameObject.tag == "Player" || c.gameObject.tag == "gameendbarier" || (c.gameObject.tag == "TrafficCar" && gameoverchkis  ))) {
 			gameoverstarted = true;
 
 			GameObject.Find ("gamecontroller").GetComponent<gamecntroler> ().ScaleChangetoZero ();

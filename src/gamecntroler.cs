@@ -32,7 +32,7 @@ public class gamecntroler : MonoBehaviour
     public bool timeoverchk;
     public bool levelcompltchk;
     public bool gameoverchk;
-    bool heliobjchk = true;
+    bool startpending = true;
     public bool   pausechk=true;
     public GameObject btntouch;
     public GameObject btnsteering;
@@ -72,14 +72,14 @@ public class gamecntroler : MonoBehaviour
     /// </summary>
     bool scalone=true;
     int playerindex;
-    int valueis;
+    int levelno;
     public GameObject pausebtn;
     void Start() {
 
             campostion = true;
         levelscompletlist = false;
-        valueis = PlayerPrefs.GetInt("levelConditions");
-        levelnoshow.text = " " + valueis;
+        levelno = PlayerPrefs.GetInt("levelConditions");
+        levelnoshow.text = " " + levelno;
         camera1show.SetActive(true);
         // carsno must be a valid index into Mainplayer.
         playerindex = GameManager.instance.carsno;
@@ -97,7 +97,7 @@ public class gamecntroler : MonoBehaviour
             levelcompltchk = true;
             gameoverchk = true;
         pausechk = true;
-        if (heliobjchk)
+        if (startpending)
         {
             ScaleChangetoZero();
             // This x shift is overwritten by the level placement below for levels 1 to 10, so it
@@ -125,7 +125,7 @@ public class gamecntroler : MonoBehaviour
             // Each of levels 1 to 10 sets a time limit in seconds, a start pose and
             // timeManager.LevelTime. Any other stored value leaves the car where it is and
             // LevelTime untouched here.
-            if (valueis == 1) {
+            if (levelno == 1) {
             leveltime = 65f;
             Main_player.transform.position = new Vector3(-398.28f, -33.132f, 313.44f);
             Main_player.transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -135,35 +135,35 @@ public class gamecntroler : MonoBehaviour
 
 
         }
-            if (valueis == 2)
+            if (levelno == 2)
             {
             leveltime = 80f;
                 Main_player.transform.position = new Vector3(-308.56f, -33.6f, 313.65f);
             Main_player.transform.rotation = Quaternion.Euler(0, 90, 0);
             timemangerobj.GetComponent<timeManager>().LevelTime = leveltime;
             }
-            if (valueis == 3)
+            if (levelno == 3)
             {
             leveltime = 95f;
                 Main_player.transform.position = new Vector3(-38.5f, -33.08f, 314.54f);
             Main_player.transform.rotation = Quaternion.Euler(0, 90, 0);
             timemangerobj.GetComponent<timeManager>().LevelTime = leveltime;
             }
-            if (valueis == 4)
+            if (levelno == 4)
             {
             leveltime = 130f;
                 Main_player.transform.position = new Vector3(-310.71f, -33.13f, 314.11f);
             Main_player.transform.rotation = Quaternion.Euler(0, 90, 0);
             timemangerobj.GetComponent<timeManager>().LevelTime = leveltime;
             }
-            if (valueis == 5)
+            if (levelno == 5)
             {
             leveltime = 120f;
                 Main_player.transform.position = new Vector3(506.23f, -21.97f, -12.71f);
             Main_player.transform.rotation = Quaternion.Euler(0, 180, 0);
             timemangerobj.GetComponent<timeManager>().LevelTime = leveltime;
             }
-            if (valueis == 6)
+            if (levelno == 6)
             {
             leveltime = 130f;
                 Main_player.transform.position = new Vector3(246.15f, -35.81f, -434.543f);
@@ -171,28 +171,28 @@ public class gamecntroler : MonoBehaviour
 
             timemangerobj.GetComponent<timeManager>().LevelTime = leveltime;
             }
-            if (valueis == 7)
+            if (levelno == 7)
             {
             leveltime = 155f;
                 Main_player.transform.position = new Vector3(-14.07f, -33.65f, -435.99f);
             Main_player.transform.rotation = Quaternion.Euler(0, -90, 0);
             timemangerobj.GetComponent<timeManager>().LevelTime = leveltime;
             }
-            if (valueis == 8)
+            if (levelno == 8)
             {
             leveltime = 180f;
                 Main_player.transform.position = new Vector3(383.01f, -23.46f, -141.99f);
             Main_player.transform.rotation = Quaternion.Euler(0, -90, 0);
             timemangerobj.GetComponent<timeManager>().LevelTime = leveltime;
             }
-            if (valueis == 9)
+            if (levelno == 9)
             {
             leveltime = 220f;
                 Main_player.transform.position = new Vector3(435.14f, -21.8f, 273.4f);
             Main_player.transform.rotation = Quaternion.Euler(0, 180, 0);
             timemangerobj.GetComponent<timeManager>().LevelTime = leveltime;
             }
-            if (valueis == 10)
+            if (levelno == 10)
             {
             leveltime = 220f;
                 Main_player.transform.position = new Vector3(-14.01f, -33.64f, -435.99f);
@@ -212,12 +212,12 @@ public class gamecntroler : MonoBehaviour
         rccmaincamera.SetActive(true);
         camera1show.SetActive(false);
         // Clearing this lets Update start swapping the race and brake buttons.
-        heliobjchk = false;
+        startpending = false;
         // Set before the level checks below, so their levelstartchk test always passes here.
         levelstartchk = true;
        
         ScaleChangetoOne();
-        if (valueis==1)
+        if (levelno==1)
     {
         Main_player = Mainplayer[playerindex];
         Main_player.SetActive(true);
@@ -232,7 +232,7 @@ public class gamecntroler : MonoBehaviour
         trigringobj.transform.position = new Vector3(-190.23f, -33.6f, 313.47f);
        AdsManager.Instance.hideBanner();
     }
-    if (valueis == 2  && levelstartchk)
+    if (levelno == 2  && levelstartchk)
     {
        
             AudioListener.pause = false;
@@ -241,7 +241,7 @@ public class gamecntroler : MonoBehaviour
         trigringobj.transform.position = new Vector3(-35.36f, -32.65f, 314.89f);
            AdsManager.Instance.hideBanner();
         }
-    if (valueis == 3 && levelstartchk)
+    if (levelno == 3 && levelstartchk)
     {
         Main_player.SetActive(true);
             AudioListener.pause = false;
@@ -250,7 +250,7 @@ public class gamecntroler : MonoBehaviour
             AdsManager.Instance.hideBanner();
 
         }
-    if (valueis == 4 && levelstartchk)
+    if (levelno == 4 && levelstartchk)
     {
         Main_player.SetActive(true);
             AudioListener.pause = false;
@@ -259,7 +259,7 @@ public class gamecntroler : MonoBehaviour
             AdsManager.Instance.hideBanner();
 
         }
-        if (valueis == 5 && levelstartchk)
+        if (levelno == 5 && levelstartchk)
         {
             Main_player.SetActive(true);
             AudioListener.pause = false;
@@ -268,7 +268,7 @@ public class gamecntroler : MonoBehaviour
             AdsManager.Instance.hideBanner();
 
         }
-        if (valueis == 6 && levelstartchk)
+        if (levelno == 6 && levelstartchk)
         {
             Main_player.SetActive(true);
             AudioListener.pause = false;
@@ -277,7 +277,7 @@ public class gamecntroler : MonoBehaviour
             AdsManager.Instance.hideBanner();
 
         }
-        if (valueis == 7 && levelstartchk)
+        if (levelno == 7 && levelstartchk)
         {
             Main_player.SetActive(true);
             AudioListener.pause = false;
@@ -286,7 +286,7 @@ public class gamecntroler : MonoBehaviour
             AdsManager.Instance.hideBanner();
 
         }
-        if (valueis == 8 && levelstartchk)
+        if (levelno == 8 && levelstartchk)
         {
             Main_player.SetActive(true);
             AudioListener.pause = false;
@@ -295,7 +295,7 @@ public class gamecntroler : MonoBehaviour
             AdsManager.Instance.hideBanner();
 
         }
-        if (valueis == 9 && levelstartchk)
+        if (levelno == 9 && levelstartchk)
         {
             Main_player.SetActive(true);
             AudioListener.pause = false;
@@ -304,7 +304,7 @@ public class gamecntroler : MonoBehaviour
             AdsManager.Instance.hideBanner();
 
         }
-        if (valueis == 10 && levelstartchk)
+        if (levelno == 10 && levelstartchk)
         {
             Main_player.SetActive(true);
             AudioListener.pause = false;
@@ -359,7 +359,7 @@ public class gamecntroler : MonoBehaviour
     {
         // Reapplied every frame, so the game stays in landscape-left whatever the device does.
         Screen.orientation = ScreenOrientation.LandscapeLeft;
-        if (!heliobjchk)
+        if (!startpending)
         {
             // Swaps race and brake on the slider: at or below 0 shows race plus the drive image,
             // above 0 shows brake plus the reverse image. It runs only while scalone is set, so
@@ -571,8 +571,8 @@ public class gamecntroler : MonoBehaviour
     IEnumerator mainmenuadd(float waitTime)
     {
         yield return new WaitForSeconds(waitTime);
-        int current_level1 = PlayerPrefs.GetInt("levelConditions");
-        PlayerPrefs.SetInt("levelConditions", current_level1);  
+        int current_level = PlayerPrefs.GetInt("levelConditions");
+        PlayerPrefs.SetInt("levelConditions", current_level);  
         // The interstitial request below still runs after this call returns.
         Application.LoadLevel("Main_Menu 1");
         AdsManager.Instance.ShowInterstitail();
