@@ -147,7 +147,7 @@ void Start()
                 animbackwrdF.SetActive(false);
                 // Stages 4 to 10 are mid-level stops. Their coroutines undo the freeze, the camera
                 // switch and the audio pause, then reveal the next checkpoint.
-                StartCoroutine("levelcompletdelly45", 2.2f);
+                StartCoroutine("levelcomplet4thmidle", 2.2f);
 
             }
 
@@ -359,7 +359,7 @@ void Start()
     /// Mid-level resume after a 2.2 s scene. It reverses the OnTriggerEnter setup and places the
     /// next checkpoint at the stage's own position.
     /// </summary>
-    IEnumerator levelcompletdelly45(float duration)
+    IEnumerator levelcomplet4thmidle(float duration)
     {
         yield return new WaitForSeconds(duration);
         dummyvanis[GameManager.instance.carsno].SetActive(false);
@@ -388,7 +388,7 @@ void Start()
     }
 
     /// <summary>
-    /// Same resume sequence as levelcompletdelly45, with a different next checkpoint position.
+    /// Same resume sequence as levelcomplet4thmidle, with a different next checkpoint position.
     /// </summary>
     IEnumerator levelcomplet5thmidle(float duration)
     {
@@ -411,7 +411,7 @@ void Start()
     }
 
     /// <summary>
-    /// Same resume sequence as levelcompletdelly45, with a different next checkpoint position.
+    /// Same resume sequence as levelcomplet4thmidle, with a different next checkpoint position.
     /// </summary>
     IEnumerator levelcomplet6thmidle(float duration)
     {
@@ -434,7 +434,7 @@ void Start()
     }
 
     /// <summary>
-    /// Same resume sequence as levelcompletdelly45, with a different next checkpoint position.
+    /// Same resume sequence as levelcomplet4thmidle, with a different next checkpoint position.
     /// </summary>
     IEnumerator levelcomplet7thmidle(float duration)
     {
@@ -456,7 +456,7 @@ void Start()
         animbackwrdF.SetActive(false);
     }
     /// <summary>
-    /// Same resume sequence as levelcompletdelly45, with a different next checkpoint position.
+    /// Same resume sequence as levelcomplet4thmidle, with a different next checkpoint position.
     /// </summary>
     IEnumerator levelcomplet8thmidle(float duration)
     {
@@ -478,7 +478,7 @@ void Start()
         animbackwrdF.SetActive(false);
     }
     /// <summary>
-    /// Same resume sequence as levelcompletdelly45, with a different next checkpoint position.
+    /// Same resume sequence as levelcomplet4thmidle, with a different next checkpoint position.
     /// </summary>
     IEnumerator levelcomplet9thmidle(float duration)
     {
@@ -500,7 +500,7 @@ void Start()
         animbackwrdF.SetActive(false);
     }
     /// <summary>
-    /// Same resume sequence as levelcompletdelly45, with a different next checkpoint position.
+    /// Same resume sequence as levelcomplet4thmidle, with a different next checkpoint position.
     /// </summary>
     IEnumerator levelcomplet10thmidle(float duration)
     {

@@ -63,7 +63,7 @@ public class trigrigcollisionpoint2 : MonoBehaviour {
 					GameObject.Find ("triggringpoint").GetComponent<triggringcollision> ().animforwdF.SetActive (false);
 					// The coroutine is started by name, so the string must match the method name
 					// exactly. The float becomes its wait: 2.2 seconds of cutscene.
-					StartCoroutine ("endoflevel4th", 2.2f);
+					StartCoroutine ("endoflevel", 2.2f);
 
 				}
 			}
@@ -237,7 +237,7 @@ public class trigrigcollisionpoint2 : MonoBehaviour {
 	/// Level 4 ending: after the cutscene, restore the camera and player, hide the map, then open
 	/// the level-complete dialog. Total delay from contact is 2.2 + 0.4 = 2.6 seconds.
 	/// </summary>
-	IEnumerator endoflevel4th(float duration)
+	IEnumerator endoflevel(float duration)
 	{		
 		yield return new WaitForSeconds(duration);
 	

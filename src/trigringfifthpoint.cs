@@ -61,9 +61,9 @@ public class trigringfifthpoint : MonoBehaviour {
 					GameObject.Find("triggringpoint").GetComponent<triggringcollision>().animbackwrdF.SetActive(true);
 					GameObject.Find("triggringpoint").GetComponent<triggringcollision>().animforwdF.SetActive(false);
 					
-					// Started by name, so renaming endoflevel4th fails only at run time. The
+					// Started by name, so renaming endoflevel fails only at run time. The
 					// string overload passes the single 2.2 s argument.
-					StartCoroutine("endoflevel4th",2.2f);
+					StartCoroutine("endoflevel",2.2f);
 					
 								  
 				}
@@ -99,7 +99,7 @@ public class trigringfifthpoint : MonoBehaviour {
 					GameObject.Find("triggringpoint").GetComponent<triggringcollision>().animforwdF.SetActive(false);
 
 					
-					StartCoroutine("endoflevel4th",2.2f);
+					StartCoroutine("endoflevel",2.2f);
 					
 				}
 		
@@ -116,7 +116,7 @@ public class trigringfifthpoint : MonoBehaviour {
 	/// Runs 2.2 s after entry, then starts the dialog 0.4 s later. The dialog therefore appears 2.6
 	/// s after the player reaches the checkpoint.
 	/// </summary>
-	IEnumerator endoflevel4th(float duration)
+	IEnumerator endoflevel(float duration)
 	{
 		yield return new WaitForSeconds (duration);
 		

@@ -53,7 +53,7 @@ public class trigringfourthpnt : MonoBehaviour {
 					GameObject.Find("gamecontroller").GetComponent<gamecntroler>().rccmaincamera.SetActive(false);
 					
 					// Kinematic keeps physics from moving the car during the cutscene. Only the
-					// level 9 and 10 coroutines set it back to false. endoflevel4th leaves it set.
+					// level 9 and 10 coroutines set it back to false. endoflevel leaves it set.
 					GameObject.Find("gamecontroller").GetComponent<gamecntroler>().Main_player.GetComponent<Rigidbody>().isKinematic = true;
 					
 					GameObject.Find("gamecontroller").GetComponent<gamecntroler>().timeoverchk = false;							
@@ -66,7 +66,7 @@ public class trigringfourthpnt : MonoBehaviour {
 					GameObject.Find("triggringpoint").GetComponent<triggringcollision>().animbackwrdF.SetActive(true);
 					GameObject.Find("triggringpoint").GetComponent<triggringcollision>().animforwdF.SetActive(false);
 					
-					StartCoroutine("endoflevel4th",2.2f);
+					StartCoroutine("endoflevel",2.2f);
 					
 								  
 				}
@@ -101,7 +101,7 @@ public class trigringfourthpnt : MonoBehaviour {
 					GameObject.Find("triggringpoint").GetComponent<triggringcollision>().animbackwrdF.SetActive(false);
 					GameObject.Find("triggringpoint").GetComponent<triggringcollision>().animforwdF.SetActive(false);
 					
-					StartCoroutine("endoflevel4th",2.2f);
+					StartCoroutine("endoflevel",2.2f);
 								  
 				}
 			}
@@ -269,7 +269,7 @@ public class trigringfourthpnt : MonoBehaviour {
 	/// Used by levels 7 and 8. It closes the cutscene 2.2 s after entry, and levelcompletdialog
 	/// follows 0.4 s later, 2.6 s in all.
 	/// </summary>
-	IEnumerator endoflevel4th(float duration)
+	IEnumerator endoflevel(float duration)
 	{
 		yield return new WaitForSeconds (duration);
 		

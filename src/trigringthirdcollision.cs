@@ -70,7 +70,7 @@ chkcompletlevel3 = GameObject.Find ("gamecontroller").GetComponent<gamecntroler>
 			// StartCoroutine with a string finds the method by name at run time. Renaming a
 			// coroutine gives no compile error, and it then never starts. The same applies to
 			// every string call here.
-			StartCoroutine ("endoflevel4th", 2.2f);
+			StartCoroutine ("endoflevel", 2.2f);
 				
 			}
 		} 
@@ -94,7 +94,7 @@ chkcompletlevel3 = GameObject.Find ("gamecontroller").GetComponent<gamecntroler>
 				GameObject.Find ("triggringpoint").GetComponent<triggringcollision> ().animbackwrdM.SetActive (true);
 				GameObject.Find ("triggringpoint").GetComponent<triggringcollision> ().animbackwrdF.SetActive (true);
 				GameObject.Find ("triggringpoint").GetComponent<triggringcollision> ().animforwdF.SetActive (false);
-				StartCoroutine ("endoflevel4th", 2.2f);
+				StartCoroutine ("endoflevel", 2.2f);
 
 			}
 		} 
@@ -321,7 +321,7 @@ IEnumerator levelcompltfourth10th(float duration) {
 	/// Rigidbody stays kinematic and the dummy stays on, because no further play follows on this
 	/// path.
 	/// </summary>
-	IEnumerator endoflevel4th(float duration) {
+	IEnumerator endoflevel(float duration) {
 
 	
 
