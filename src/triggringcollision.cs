@@ -73,8 +73,8 @@ void Start()
     {
         
         // Each branch compares against a fresh PlayerPrefs read. They are separate ifs, so if a
-        // coroutine changed the stored value mid-frame, a later branch could run too. The shown
-        // code never writes it.
+        // coroutine changed the stored value mid-frame, a later branch could run too. No
+        // checkpoint script writes it.
         if (coldr.gameObject.tag == "Player" && levelcompletis)
         {
             if (PlayerPrefs.GetInt("levelConditions") == 1)

@@ -4,7 +4,7 @@ using Xunit;
 /// <summary>The rules and branches that the jobs rest on.</summary>
 public class RuleTests : Play
 {
-	// Each level has its own branch in gamecntroler.Start and waitforthreescnd (level 1: Job01).
+	// Each level has its own branch in gamecntroler.Start and waitforthreescnd (level 1: GameplayTests.LevelStart).
 	[Theory]
 	[InlineData (2, 80, -308.56f, 90, -35.36f)]
 	[InlineData (3, 95, -38.5f, 90, -3.02f)]

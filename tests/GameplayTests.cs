@@ -1,11 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test for each job of the jobs table, numbered as there.</summary>
-public class JobTests : Play
+/// <summary>One test for each thing the game does, run from the example's start.</summary>
+public class GameplayTests : Play
 {
 	[Fact]
-	public void Job01_LevelStart ()
+	public void LevelStart ()
 	{
 		Start (1);
 		GameObject car = Controller.Mainplayer[0];
@@ -29,7 +29,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job02_TimeLimit ()
+	public void TimeLimit ()
 	{
 		Start (1);
 		Do ("wait 1");
@@ -49,7 +49,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job03_SteeringModeSwitch ()
+	public void SteeringModeSwitch ()
 	{
 		Start (1);
 		RCCCarControllerV2 steering = Controller.Main_player.GetComponent<RCCCarControllerV2> ();
@@ -72,7 +72,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job04_DriveReverse ()
+	public void DriveReverse ()
 	{
 		Start (1);
 		Do ("wait 0.1", "slide slidervalget 1", "wait 0.02");
@@ -92,7 +92,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job05_PauseAndResume ()
+	public void PauseAndResume ()
 	{
 		Start (1);
 		Do ("wait 0.1", "tap gamecontroller btnpause");
@@ -117,7 +117,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job06_CameraViewSwitch ()
+	public void CameraViewSwitch ()
 	{
 		Start (1);
 		Do ("wait 0.1", "tap gamecontroller campositionis");
@@ -127,7 +127,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job07_CameraZone ()
+	public void CameraZone ()
 	{
 		Start (1);
 		GameObject traffic = new GameObject ("traffic") { tag = "TrafficCar" };
@@ -140,7 +140,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job08_CarTakesTheCamera ()
+	public void CarTakesTheCamera ()
 	{
 		Start (1);
 		Do ("wait 0.1");
@@ -158,7 +158,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job09_MainMenu ()
+	public void MainMenu ()
 	{
 		Start (1, car: 1);
 		Do ("wait 0.1", "tap gamecontroller btnpause", "wait 0.2", "tap gamecontroller btnmainmenu");
@@ -174,7 +174,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job10_NextLevel ()
+	public void NextLevel ()
 	{
 		Start (1);
 		Do ("wait 0.1", "tap gamecontroller next_level");
@@ -188,7 +188,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job11_Replay ()
+	public void Replay ()
 	{
 		Start (2);
 		Do ("wait 0.1", "tap gamecontroller btnpause", "wait 0.2", "tap gamecontroller replay_game");
@@ -201,7 +201,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job12_Level1End ()
+	public void Level1End ()
 	{
 		Start (1);
 		Do ("wait 0.1", "enter triggringpoint");
@@ -218,7 +218,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job13_Level2End ()
+	public void Level2End ()
 	{
 		Start (2);
 		Do ("wait 0.1", "enter triggringpoint");
@@ -239,7 +239,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job14_Level3RatingPrompt ()
+	public void Level3RatingPrompt ()
 	{
 		Start (3);
 		Do ("wait 0.1", "enter triggringpoint", "wait 2.25");
@@ -260,7 +260,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job15_Level9Checkpoints ()
+	public void Level9Checkpoints ()
 	{
 		Start (9);
 		Do ("wait 0.1");
@@ -293,7 +293,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job16_Unlock ()
+	public void Unlock ()
 	{
 		Start (5);
 		Controller.levelscompletlist = true;
@@ -305,7 +305,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job17_CrashGameOver ()
+	public void CrashGameOver ()
 	{
 		Start (1);
 		Do ("wait 0.1", "hit tree");
@@ -325,7 +325,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job18_WaterGameOver ()
+	public void WaterGameOver ()
 	{
 		Start (1);
 		Do ("wait 0.1", "hit watercolsionis", "wait 0.2");
@@ -340,7 +340,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job19_TouchPedals ()
+	public void TouchPedals ()
 	{
 		Start (1);
 		controleris1 pedals = GameObject.Find ("controls").GetComponent<controleris1> ();
@@ -352,7 +352,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job20_AdsSetUpAndButtons ()
+	public void AdsSetUpAndButtons ()
 	{
 		Time.timeScale = 0;
 		Start (1);
@@ -380,7 +380,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Job21_ParkingSliderReset ()
+	public void ParkingSliderReset ()
 	{
 		Start (1);
 		Do ("wait 0.1", "slide sliderBarcntrl 0.7", "exit triggringpoint");
